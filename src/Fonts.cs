@@ -14,7 +14,7 @@ namespace Demo
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
-        private Pribetra.Win.HTMLLabel htmlLabel1;
+        private Gobicode.Win.HTMLLabel htmlLabel1;
 
 		public Fonts()
 		{
@@ -48,9 +48,9 @@ namespace Demo
 		/// </summary>
 		private void InitializeComponent()
 		{
-            Pribetra.Win.Gradient.GradientFill gradientFill1 = new Pribetra.Win.Gradient.GradientFill();
+            Gobicode.Win.Gradient.GradientFill gradientFill1 = new Gobicode.Win.Gradient.GradientFill();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Fonts));
-            this.htmlLabel1 = new Pribetra.Win.HTMLLabel();
+            this.htmlLabel1 = new Gobicode.Win.HTMLLabel();
             ((System.ComponentModel.ISupportInitialize)(this.htmlLabel1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -62,9 +62,9 @@ namespace Demo
             this.htmlLabel1.AutoSize = false;
             this.htmlLabel1.BackColor = System.Drawing.Color.Transparent;
             gradientFill1.Angle = 45F;
-            gradientFill1.BlendColors.AddRange(new Pribetra.Win.Gradient.BlendColor[] {
-            new Pribetra.Win.Gradient.BlendColor(System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(231)))), ((int)(((byte)(255))))), 0F),
-            new Pribetra.Win.Gradient.BlendColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255))))), 1F)});
+            gradientFill1.BlendColors.AddRange(new Gobicode.Win.Gradient.BlendColor[] {
+            new Gobicode.Win.Gradient.BlendColor(System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(231)))), ((int)(((byte)(255))))), 0F),
+            new Gobicode.Win.Gradient.BlendColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255))))), 1F)});
             this.htmlLabel1.BackgroundFill = gradientFill1;
             this.htmlLabel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.htmlLabel1.Location = new System.Drawing.Point(8, 8);
