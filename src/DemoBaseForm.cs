@@ -76,7 +76,8 @@ namespace Demo
 			{
 				if (m.Msg == NativeMethods.WM_SYSCOMMAND)
 				{
-					if (m.WParam.ToInt32() == NativeMethods.SC_MOVE)
+					// The system uses the four low-order bits of the command itself.
+					if ((m.WParam.ToInt32() & 0xFFF0) == NativeMethods.SC_MOVE)
 					{
 						return;
 					}
@@ -95,9 +96,14 @@ namespace Demo
 		{
 			base.OnVisibleChanged(e);
 
-			// ParentWindow is replaced on every visibility change while the form has a parent.
+			// ParentWindow is replaced on every visibility change while the form has a parent; the
+			// one it replaces lets the parent's window go.
 			if(Parent != null)
 			{
+				if (ParentWindow != null)
+				{
+					ParentWindow.ReleaseHandle();
+				}
 				ParentWindow = new NativeForm(ParentForm, this);
 			}
 		}

@@ -154,7 +154,7 @@ namespace Gobicode.Win
 					float size;
 					inner.Face = Attribute(attributes, "face", inner.Face);
 					inner.Color = ParseColor(Attribute(attributes, "color", null), inner.Color);
-					if (float.TryParse(Attribute(attributes, "size", "").Replace("pt", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out size))
+					if (float.TryParse(Attribute(attributes, "size", "").Replace("pt", ""), NumberStyles.Float, CultureInfo.InvariantCulture, out size) && size > 0)
 					{
 						inner.Size = size;
 					}

@@ -59,9 +59,7 @@ namespace Demo
 			}
 			else
 			{
-				// Order values subtract directly, so extreme values can overflow and flip the
-				// sign.
-				return ((DemoTreeNode)tx).Order - ((DemoTreeNode)ty).Order;
+				return Comparer<int>.Default.Compare(((DemoTreeNode)tx).Order, ((DemoTreeNode)ty).Order);
 			}		
 		}
 		#endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,8 +38,16 @@ namespace Demo.Tests
 				Assert.True(before.IsDisposed);
 			}
 
-			// The main window still resizes its page and closes with the page attached to it.
 			Control shown = area.Controls[0];
+			// A page shown again lets go of the listener it had on the main window.
+			FieldInfo listener = typeof(DemoBaseForm).GetField("ParentWindow", BindingFlags.NonPublic | BindingFlags.Instance);
+			NativeWindow replaced = (NativeWindow)listener.GetValue(shown);
+			shown.Visible = false;
+			shown.Visible = true;
+			Assert.Equal(IntPtr.Zero, replaced.Handle);
+			Assert.Equal(main.Handle, ((NativeWindow)listener.GetValue(shown)).Handle);
+
+			// The main window still resizes its page and closes with the page attached to it.
 			main.Size = new Size(main.Width + 40, main.Height + 30);
 			Application.DoEvents();
 			Assert.Equal(area.ClientSize, shown.Size);

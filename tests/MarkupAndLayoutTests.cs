@@ -38,12 +38,13 @@ namespace Demo.Tests
 		{
 			using (HTMLLabel label = new HTMLLabel())
 			{
-				label.Text = "<B>one</b>\r\n  two <font color=\"NoSuchColour\">3 &lt; 4</font> a < b<br/><blink>five</blink> <font size=\"18\">six <font size=\"8pt\">seven</font> eight</font>";
+				label.Text = "<B>one</b>\r\n  two <font color=\"NoSuchColour\">3 &lt; 4</font> a < b<br/><blink>five</blink> <font size=\"18\">six <font size=\"8pt\">seven</font> eight</font> <font size=\"-1\">nine</font>";
 				Assert.Equal("one two 3 < 4 a < b", Pages.Text(Pages.Lines(label)[0]));
 				Assert.Equal(FontStyle.Bold, Pages.Word(label, "one").Box.Style.FontStyle);
 				Assert.Equal(Color.Empty, Pages.Word(label, "3").Box.Style.Color);
 				Assert.Equal(new[] { 18F, 8F, 18F }, new[] { "six", "seven", "eight" }.Select(word => Pages.Word(label, word).Box.Style.Size));
-				Assert.Equal("five six seven eight", Pages.Text(Pages.Lines(label)[1]));
+				Assert.Equal("five six seven eight nine", Pages.Text(Pages.Lines(label)[1]));
+				Assert.Equal(label.Font.SizeInPoints, Pages.Word(label, "nine").Box.Style.Size);
 			}
 		}
 
