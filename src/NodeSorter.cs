@@ -21,41 +21,41 @@ namespace Demo
 			if (tx.Level == 0)
 			{
 				// A root title matching no prefix keeps rank 0 and ties with the overview section.
-				int tindx=0;
-				int tindy=0;
+				int rankX=0;
+				int rankY=0;
 				if(tx.Text.StartsWith("Over"))
 				{
-					tindx=0;
+					rankX=0;
 				}
 				if(tx.Text.StartsWith("HTML"))
 				{
-					tindx=1;
+					rankX=1;
 				}
 				if(tx.Text.StartsWith("Content"))
 				{
-					tindx=2;
+					rankX=2;
 				}
 				if(tx.Text.StartsWith("Misc"))
 				{
-					tindx=3;
+					rankX=3;
 				}
 				if(ty.Text.StartsWith("Over"))
 				{
-					tindy=0;
+					rankY=0;
 				}
 				if(ty.Text.StartsWith("HTML"))
 				{
-					tindy=1;
+					rankY=1;
 				}
 				if(ty.Text.StartsWith("Content"))
 				{
-					tindy=2;
+					rankY=2;
 				}
 				if(ty.Text.StartsWith("Misc"))
 				{
-					tindy=3;
+					rankY=3;
 				}
-				return tindx-tindy;
+				return rankX-rankY;
 			}
 			else
 			{
