@@ -54,7 +54,6 @@ namespace Demo
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AutoSize));
 			this.htmlLabel2 = new Gobicode.Win.HTMLLabel();
 			this.htmlLabel3 = new Gobicode.Win.HTMLLabel();
 			this.htmlLabel1 = new Gobicode.Win.HTMLLabel();

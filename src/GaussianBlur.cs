@@ -56,7 +56,6 @@ namespace Demo
 		private void InitializeComponent()
 		{
 			Gobicode.Win.Gradient.GradientFill gradientFill1 = new Gobicode.Win.Gradient.GradientFill();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GaussianBlur));
 			this.htmlLabel1 = new Gobicode.Win.HTMLLabel();
 			((System.ComponentModel.ISupportInitialize)(this.htmlLabel1)).BeginInit();
 			this.SuspendLayout();

@@ -60,7 +60,6 @@ namespace Demo
 		{
 			Gobicode.Win.Gradient.GradientFill gradientFill1 = new Gobicode.Win.Gradient.GradientFill();
 			Gobicode.Win.Gradient.GradientFill gradientFill2 = new Gobicode.Win.Gradient.GradientFill();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Gradient));
 			this.propertyGrid1 = new PropertyGrid();
 			this.filteredHtmlLabel1 = new FilteredHTMLLabel();
 			((System.ComponentModel.ISupportInitialize)(this.filteredHtmlLabel1)).BeginInit();

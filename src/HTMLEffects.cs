@@ -58,7 +58,6 @@ namespace Demo
 		{
 			Gobicode.Win.Gradient.GradientFill gradientFill1 = new Gobicode.Win.Gradient.GradientFill();
 			Gobicode.Win.Gradient.GradientFill gradientFill2 = new Gobicode.Win.Gradient.GradientFill();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HTMLEffects));
 			this.htmlLabel1 = new Gobicode.Win.HTMLLabel();
 			this.htmlLabel2 = new Gobicode.Win.HTMLLabel();
 			((System.ComponentModel.ISupportInitialize)(this.htmlLabel1)).BeginInit();

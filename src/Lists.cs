@@ -61,7 +61,6 @@ namespace Demo
 		private void InitializeComponent()
 		{
 			Gobicode.Win.Gradient.GradientFill gradientFill1 = new Gobicode.Win.Gradient.GradientFill();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Lists));
 			Gobicode.Win.Gradient.GradientFill gradientFill2 = new Gobicode.Win.Gradient.GradientFill();
 			this.htmlLabel1 = new Gobicode.Win.HTMLLabel();
 			this.panel1 = new Panel();

@@ -44,7 +44,6 @@ namespace Demo
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WordWrap));
 			this.htmlLabel1 = new Gobicode.Win.HTMLLabel();
 			((System.ComponentModel.ISupportInitialize)(this.htmlLabel1)).BeginInit();
 			this.SuspendLayout();
