@@ -215,7 +215,7 @@ namespace Gobicode.Win
 		/// <summary>
 		/// The content as laid out for painting.
 		/// </summary>
-		internal HTMLLayout Layout
+		internal HTMLLayout ContentLayout
 		{
 			get { return m_Layout; }
 		}

@@ -16,7 +16,7 @@ namespace Demo.Tests
 			using (Shown<Lists> shown = new Shown<Lists>())
 			{
 				HTMLLabel unordered = Pages.Find<HTMLLabel>(shown.Page, "htmlLabel1"), ordered = Pages.Find<HTMLLabel>(shown.Page, "htmlLabel2");
-				List<HTMLPlaced> bullets = unordered.Layout.Items.Where(item => item.Marker != null).ToList();
+				List<HTMLPlaced> bullets = unordered.ContentLayout.Items.Where(item => item.Marker != null).ToList();
 				Assert.Equal(new[] { "disc", "circle", "square" }.Concat(Enumerable.Repeat("disc", 7)), bullets.Select(bullet => bullet.Marker));
 				// Level 1.1, 1.2, 2.1, 3.1, 3.2, 2.2, 1.3: each level one indent further in, its text after its bullet.
 				float[] x = bullets.Skip(3).Select(bullet => bullet.X).ToArray();
@@ -25,7 +25,7 @@ namespace Demo.Tests
 				Assert.Equal(new[] { x[0], x[0], x[0] + indent, x[0] + 2 * indent, x[0] + 2 * indent, x[0] + indent, x[0] }, x);
 				Assert.All(bullets, bullet => Assert.Equal(bullet.X, Pages.Words(unordered).First(word => word.Y == bullet.Y).X));
 
-				Assert.Equal(new[] { "1.", "i.", "I.", "a.", "A.", "5.", "6.", "7." }, ordered.Layout.Items.Where(item => item.Marker != null).Select(item => item.Marker));
+				Assert.Equal(new[] { "1.", "i.", "I.", "a.", "A.", "5.", "6.", "7." }, ordered.ContentLayout.Items.Where(item => item.Marker != null).Select(item => item.Marker));
 			}
 			using (Shown<WordWrap> shown = new Shown<WordWrap>())
 			{
@@ -43,7 +43,7 @@ namespace Demo.Tests
 			using (Shown<Overview> shown = new Shown<Overview>())
 			{
 				HTMLLabel label = Pages.Find<HTMLLabel>(shown.Page, "htmlLabel1");
-				HTMLPlaced logo = label.Layout.Items.Single(item => item.Box.Kind == BoxKind.FloatImage);
+				HTMLPlaced logo = label.ContentLayout.Items.Single(item => item.Box.Kind == BoxKind.FloatImage);
 				Assert.Equal(96 + 2 * (1 + 3), logo.Box.Width);
 				Assert.Equal(label.ClientSize.Width - label.Padding.Horizontal, logo.X + logo.Box.Width, 1);
 				float top = logo.Y - logo.Box.Ascent;
@@ -56,14 +56,14 @@ namespace Demo.Tests
 			using (Shown<WordWrap> shown = new Shown<WordWrap>())
 			{
 				HTMLLabel label = Pages.Find<HTMLLabel>(shown.Page, "htmlLabel1");
-				List<HTMLPlaced> images = label.Layout.Items.Where(item => item.Box.Kind == BoxKind.Image).ToList();
+				List<HTMLPlaced> images = label.ContentLayout.Items.Where(item => item.Box.Kind == BoxKind.Image).ToList();
 				Assert.Equal(new[] { 110F, 150F }, images.Select(image => image.Box.Width));
 				Assert.All(images, image => Assert.Contains(Pages.Words(label), word => word.Y == image.Y));
 			}
 			using (HTMLLabel label = new HTMLLabel())
 			{
 				label.Text = "a <img src=\"resource:Demo.exe.Demo.Missing.png\">b <img src=\"resource:Nowhere.dll.Demo.HTMLLabelLogo.png\">c";
-				Assert.DoesNotContain(label.Layout.Items, item => item.Box.Image != null);
+				Assert.DoesNotContain(label.ContentLayout.Items, item => item.Box.Image != null);
 				Assert.Equal("a b c", Pages.Text(Pages.Words(label)));
 			}
 		}
@@ -76,7 +76,7 @@ namespace Demo.Tests
 				HTMLLabel label = Pages.Find<HTMLLabel>(shown.Page, "htmlLabel1");
 				HTMLPlaced shadowed = Pages.Word(label, "shadowed");
 				Assert.Equal(new[] { 2, 3, 3 }, new[] { shadowed.Box.Style.Blur.Radius, shadowed.Box.Style.Blur.XOffset, shadowed.Box.Style.Blur.YOffset });
-				KeyValuePair<RectangleF, Color> bar = label.Layout.Fills.Single();
+				KeyValuePair<RectangleF, Color> bar = label.ContentLayout.Fills.Single();
 				Assert.Equal(Color.Navy.ToArgb(), bar.Value.ToArgb());
 				Assert.Equal(label.ClientSize.Width - label.Padding.Horizontal, bar.Key.Width);
 

@@ -157,12 +157,12 @@ namespace Demo.Tests
 				foreach (HTMLLabel label in new[] { label2, label3 })
 				{
 					Size frame = label.Size - label.ClientSize + label.Padding.Size;
-					Assert.Equal(Size.Ceiling(label.Layout.Size) + frame, label.Size);
-					Assert.Equal(label.Layout.Size.Width, Pages.Lines(label).Max(line => line.Last().X + line.Last().Box.TrimmedWidth), 0);
+					Assert.Equal(Size.Ceiling(label.ContentLayout.Size) + frame, label.Size);
+					Assert.Equal(label.ContentLayout.Size.Width, Pages.Lines(label).Max(line => line.Last().X + line.Last().Box.TrimmedWidth), 0);
 				}
 				Assert.Equal(new Size(213, 151), label1.Size);
 				Assert.Equal(213, label4.Width);
-				Assert.Equal(Math.Ceiling(label4.Layout.Size.Height) + label4.Height - label4.ClientSize.Height + 6, label4.Height);
+				Assert.Equal(Math.Ceiling(label4.ContentLayout.Size.Height) + label4.Height - label4.ClientSize.Height + 6, label4.Height);
 				foreach (HTMLLabel label in new[] { label1, label4 })
 				{
 					Assert.True(Pages.Lines(label).Count > 4);

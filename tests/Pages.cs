@@ -53,7 +53,7 @@ namespace Demo.Tests
 		/// </summary>
 		public static List<HTMLPlaced> Words(HTMLLabel label)
 		{
-			return label.Layout.Items.Where(item => item.Marker == null && item.Box.Kind == BoxKind.Word).ToList();
+			return label.ContentLayout.Items.Where(item => item.Marker == null && item.Box.Kind == BoxKind.Word).ToList();
 		}
 
 		public static HTMLPlaced Word(HTMLLabel label, string text)
